@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
 using UnrealEdCSharp;
-using UnrealEdCSharp.Profiling;
 /// <summary>
 /// Control class for the Massive IAV editor batching window that handles invoking UI and linking
 /// it with the engine

@@ -4,7 +4,6 @@ using System.Windows.Interop;
 using System.Runtime.InteropServices;
 using UnrealEdCSharp;
 using UnrealEdCSharp.PackageAnalyzer;
-using UnrealEdCSharp.Profiling;
 /// <summary>
 /// Control class for the package analyzer window that handles invoking the window and linking
 /// it with the engine
@@ -18,6 +17,20 @@ class MPackageAnalyzerWindowControl : IPackageAnalyzerBackend, IDisposable
     /// </summary>
     public MPackageAnalyzerWindowControl()
     {
+    }
+
+    /// <summary>
+    /// Initialize the package analyzer window
+    /// </summary>
+    public unsafe UInt32 InitPackageAnalyzerWindowControl(HWND__* InParentWindowHandle)
+    {
+        PackageAnalyserWindowCtrl = new PackageAnalyzerDlg();
+
+        IntPtr ParentHandle = (IntPtr)(void*)InParentWindowHandle;
+        PackageAnalyserWindowCtrl.Initialize(this, ParentHandle);
+        PackageAnalyserWindowCtrl.ShowPackageAnalyzerWindow();
+
+        return 1;
     }
 
     /// <summary>

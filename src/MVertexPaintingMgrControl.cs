@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
 using UnrealEdCSharp;
-using UnrealEdCSharp.Profiling;
 
 /// <summary>
 /// Control class for the vertex painting manager window that handles invoking UI and linking
