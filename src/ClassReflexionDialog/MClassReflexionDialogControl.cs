@@ -38,6 +38,10 @@ namespace ClassReflexionDialog
                 {
                     return ReflexionNodeCPP.ClassTypeEnum.Action;
                 }
+                case ClassReflexionDialog.ReflexionNode.ClassTypeEnum.Global:
+                {
+                    return ReflexionNodeCPP.ClassTypeEnum.Global;
+                }
                 case ClassReflexionDialog.ReflexionNode.ClassTypeEnum.BehavingTree:
                 {
                     return ReflexionNodeCPP.ClassTypeEnum.BehavingTree;
@@ -57,6 +61,10 @@ namespace ClassReflexionDialog
                 case ClassReflexionDialog.ReflexionNode.ClassTypeEnum.BTNF_Simple:
                 {
                     return ReflexionNodeCPP.ClassTypeEnum.BTNF_Simple;
+                }
+                case ClassReflexionDialog.ReflexionNode.ClassTypeEnum.BTNF_Wait:
+                {
+                    return ReflexionNodeCPP.ClassTypeEnum.BTNF_Wait;
                 }
                 case ClassReflexionDialog.ReflexionNode.ClassTypeEnum.BTNF_Main:
                 {
@@ -87,15 +95,13 @@ namespace ClassReflexionDialog
                     return ReflexionNodeCPP.ClassTypeEnum.BTNF_BreakContact;
                 }
             }
-            // Any value without a case comes back as BTNF_BreakContact. That includes Global and
-            // BTNF_Wait, which this direction does not list.
+            // Any value without a case comes back as BTNF_BreakContact.
             return ReflexionNodeCPP.ClassTypeEnum.BTNF_BreakContact;
         }
 
         /// <summary>
-        /// This is the reverse direction, and it lists Global and BTNF_Wait. In a round trip,
-        /// Global goes to Global here, then comes back from the other overload as
-        /// BTNF_BreakContact.
+        /// This is the reverse direction. A round trip through both overloads gives back the
+        /// member it started from.
         /// </summary>
         private ClassReflexionDialog.ReflexionNode.ClassTypeEnum ConvertClassType(ReflexionNodeCPP.ClassTypeEnum refClassType)
         {
