@@ -7,9 +7,9 @@ using System.Windows.Forms;
 /// </summary>
 public class ToolWindowForm<TBackend> : Form
 {
-    public TBackend Backend { get; private set; }
+    protected TBackend Backend { get; private set; }
 
-    public IntPtr ParentHandle { get; private set; }
+    private IntPtr ParentHandle;
 
     public void Initialize(TBackend inBackend, IntPtr inParentHandle)
     {
