@@ -38,13 +38,10 @@ class MMassiveIAVEditorControl : MassiveIAVEditor.IMassiveIAVEditorBackendInterf
     {
         MassiveIAVEditorCtrl = new MassiveIAVEditor.MassiveIAVEditorForm();
 
-        unsafe
-        {
-            // The native parent window pointer is converted to IntPtr so the managed form can take
-            // it as its parent.
-            IntPtr ParentHandle = (IntPtr)(void*)InParentWindowHandle;
-            MassiveIAVEditorCtrl.Initialize(this, ParentHandle);
-        }
+        // The native parent window pointer is converted to IntPtr so the managed form can take
+        // it as its parent.
+        IntPtr ParentHandle = (IntPtr)InParentWindowHandle;
+        MassiveIAVEditorCtrl.Initialize(this, ParentHandle);
 
         // Shown only after Initialize, so the form already holds this backend and its parent
         // handle.

@@ -26,7 +26,7 @@ class MPackageAnalyzerWindowControl : IPackageAnalyzerBackend, IDisposable
     {
         PackageAnalyserWindowCtrl = new PackageAnalyzerDlg();
 
-        IntPtr ParentHandle = (IntPtr)(void*)InParentWindowHandle;
+        IntPtr ParentHandle = (IntPtr)InParentWindowHandle;
         PackageAnalyserWindowCtrl.Initialize(this, ParentHandle);
         PackageAnalyserWindowCtrl.ShowPackageAnalyzerWindow();
 

@@ -58,11 +58,8 @@ partial class MVertexPaintingMgrControl : VertexPaintingManager.IVertexPaintingM
     {
         VertexPaintingMgrCtrl = new VertexPaintingManager.VertexPaintingMgr();
 
-        unsafe
-        {
-            IntPtr ParentHandle = (IntPtr)(void*)InParentWindowHandle;
-            VertexPaintingMgrCtrl.Initialize(this, ParentHandle);
-        }
+        IntPtr ParentHandle = (IntPtr)InParentWindowHandle;
+        VertexPaintingMgrCtrl.Initialize(this, ParentHandle);
         VertexPaintingMgrCtrl.ShowVertexPaintingDialog();
 
         return 1;

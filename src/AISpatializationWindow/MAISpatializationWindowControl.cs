@@ -74,7 +74,7 @@ namespace AISpatializationWindow
         public unsafe uint InitAISpatializationWindowControl(HWND__* InParentWindowHandle)
         {
             this.AISpatializationWindowCtrl = new AISpatializationWindow();
-            this.AISpatializationWindowCtrl.Initialize(this, new IntPtr((void*)InParentWindowHandle));
+            this.AISpatializationWindowCtrl.Initialize(this, new IntPtr(InParentWindowHandle));
             this.AISpatializationWindowCtrl.ShowAISpatializationWindow();
             return 1u;
         }

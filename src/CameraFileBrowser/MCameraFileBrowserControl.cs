@@ -27,7 +27,7 @@ namespace CameraFileBrowser
             // The native HWND is wrapped in an IntPtr so the form can be parented to the editor
             // window. Initialize runs before Show so the form has its parent and backend when it
             // appears.
-            this.CameraFileBrowserCtrl.Initialize(this, new IntPtr((void*)InParentWindowHandle));
+            this.CameraFileBrowserCtrl.Initialize(this, new IntPtr(InParentWindowHandle));
             this.CameraFileBrowserCtrl.ShowCameraFileBrowser();
             // Always 1; no failure is reported to the native caller.
             return 1u;

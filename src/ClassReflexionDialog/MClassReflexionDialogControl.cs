@@ -194,7 +194,7 @@ namespace ClassReflexionDialog
             this.ClassReflexionCtrl = new ClassReflexionDialogForm();
             // The dialog receives this object as its backend and the editor HWND as its parent
             // before it is shown.
-            this.ClassReflexionCtrl.Initialize(this, new IntPtr((void*)InParentWindowHandle));
+            this.ClassReflexionCtrl.Initialize(this, new IntPtr(InParentWindowHandle));
             this.ClassReflexionCtrl.ShowClassReflexionDialog();
             // Always 1, whatever the dialog does.
             return 1u;

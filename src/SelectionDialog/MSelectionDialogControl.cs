@@ -26,7 +26,7 @@ namespace SelectionDialog
             this.SelectionCtrl = new SelectionDialogForm();
             // Same order as the other bridges: backend and parent HWND are set, then the dialog is
             // shown. The method always returns 1.
-            this.SelectionCtrl.Initialize(this, new IntPtr((void*)InParentWindowHandle));
+            this.SelectionCtrl.Initialize(this, new IntPtr(InParentWindowHandle));
             this.SelectionCtrl.ShowSelectionDialog();
             return 1u;
         }

@@ -24,7 +24,7 @@ namespace ThiefMiniMapWindow_Space
             this.ThiefMiniMapWindowCtrl = new ThiefMiniMapWindow();
             // The parent HWND is wrapped as an IntPtr for parenting. The method returns 1 on every
             // path.
-            this.ThiefMiniMapWindowCtrl.Initialize(this, new IntPtr((void*)InParentWindowHandle));
+            this.ThiefMiniMapWindowCtrl.Initialize(this, new IntPtr(InParentWindowHandle));
             this.ThiefMiniMapWindowCtrl.ShowThiefMiniMapWindow();
             return 1u;
         }
