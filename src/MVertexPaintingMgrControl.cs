@@ -67,12 +67,7 @@ partial class MVertexPaintingMgrControl : VertexPaintingManager.IVertexPaintingM
 
     public void RefreshVertexPaintingMgr()
     {
-        // Read once into a local so the null check and the call use the same reference.
-        VertexPaintingManager.VertexPaintingMgr vertexPaintingMgrCtrl = VertexPaintingMgrCtrl;
-        if (vertexPaintingMgrCtrl != null)
-        {
-            vertexPaintingMgrCtrl.RefreshVertexPaintingMgr();
-        }
+        VertexPaintingMgrCtrl?.RefreshVertexPaintingMgr();
     }
 
     // Dispose() calls protected Dispose(Boolean)

@@ -35,12 +35,7 @@ namespace AISpatializationWindow
 
         public void RefreshAll()
         {
-            // Copied to a local so the null check and the call see the same reference.
-            AISpatializationWindow AISpatializationWindowCtrl = this.AISpatializationWindowCtrl;
-            if (AISpatializationWindowCtrl != null)
-            {
-                AISpatializationWindowCtrl.RefreshAll();
-            }
+            this.AISpatializationWindowCtrl?.RefreshAll();
         }
 
         /// <summary>
