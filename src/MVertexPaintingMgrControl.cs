@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
@@ -21,14 +20,12 @@ partial class MVertexPaintingMgrControl : VertexPaintingManager.IVertexPaintingM
     /// </summary>
     private unsafe VertexPaintingManager.StaticMeshStub FindSmStub(VertexPaintingManager.VertexPaintingMgrData inDataToFill, ThiefLodVertexPaintingRebuilder.StaticMeshPaintingData* inStaticMeshData)
     {
-        string inName = new string(NativeEditor.GetFStringChars((FString*)(inStaticMeshData)), 0, NativeEditor.GetFStringLength((FString*)(inStaticMeshData)));
-        List<VertexPaintingManager.StaticMeshStub>.Enumerator meshEnum = inDataToFill.mStaticMeshs.GetEnumerator();
-        while (meshEnum.MoveNext())
+        string meshName = new string(NativeEditor.GetFStringChars((FString*)inStaticMeshData), 0, NativeEditor.GetFStringLength((FString*)inStaticMeshData));
+        foreach (VertexPaintingManager.StaticMeshStub currentStm in inDataToFill.mStaticMeshs)
         {
-            VertexPaintingManager.StaticMeshStub currentStm = meshEnum.Current;
             // String == compares ordinally and case-sensitively, so names differing only in case
             // don't match.
-            if (currentStm.mName == inName)
+            if (currentStm.mName == meshName)
             {
                 return currentStm;
             }
