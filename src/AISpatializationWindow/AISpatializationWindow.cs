@@ -24,7 +24,7 @@ namespace AISpatializationWindow
             NumericUpDown[] fields = { this.EstateNumber, this.ClusterNumber, this.LogicalRoomNumber, this.RoomNumber };
             for (int i = 0; i < fields.Length; i++)
             {
-                fields[i].Maximum = 255;
+                fields[i].Maximum = byte.MaxValue;
                 fields[i].ValueChanged += delegate { this.RefreshAll(); };
                 panel.Controls.Add(new Label { Text = names[i], AutoSize = true });
                 panel.Controls.Add(fields[i]);
